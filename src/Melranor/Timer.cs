@@ -21,7 +21,7 @@ namespace Melranor
                     string vs = PlayerPrefs.GetString("AllDay");
                     PlayerPrefs.SetString("AllDay", vs + '/'+ (DateTime.Now.ToLongDateString()).ToString());
                 }
-                if (PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString() ) < 10)
+                if (PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString() ) < MaxCount)
                 {
                     int current = PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString());
                     PlayerPrefs.SetInt((DateTime.Now.ToLongDateString()).ToString(), current + 1);
