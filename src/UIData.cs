@@ -59,7 +59,7 @@ public class UIData :  MonoBehaviour {
     }
 
     void Update() {
-        if (Input.GetKeyDown(KeyCode.Q)) {
+        if (Debug.isDebugBuild && Input.GetKeyDown(KeyCode.Q)) {
             Ace_InGameUiController.Static.NumberOfMissiles += 5;
             Ace_InGameUiController.Static.OnMisssileCount();
         }
@@ -420,7 +420,9 @@ public class UIData :  MonoBehaviour {
     {
         NonageNode.SetActive(false);
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        s_jo.Dispose();
         s_jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+        jc.Dispose();
         Debug.Log("开始调用安卓");
         s_jo.CallStatic("SignIn");
         Debug.Log("==============登录");

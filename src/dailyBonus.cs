@@ -12,11 +12,12 @@ public class dailyBonus : MonoBehaviour
     void Start()
     {
        
-        if(PlayerPrefs.GetInt("AlreadyGivenDayCount",0) >= 3)
+        if(PlayerPrefs.GetInt("AlreadyGivenDayCount",0) >= 4)
         {
             gotToMainMenu();
+            return;
         }
-        if(PlayerPrefs.GetString(DateTime.Now.DayOfYear+"","")!="")
+        if(PlayerPrefs.GetString(DateTime.Now.ToString("yyyyMMdd"),"")!="")
         {
             gotToMainMenu();
         }
@@ -76,10 +77,10 @@ public class dailyBonus : MonoBehaviour
 
     void giveMoney(int money)
     {
-        if(PlayerPrefs.GetString(DateTime.Now.DayOfYear+"","")=="")
+        if(PlayerPrefs.GetString(DateTime.Now.ToString("yyyyMMdd"),"")=="")
         {
             TotalCurrency.Static.AddCurrency(money);
-            PlayerPrefs.SetString(DateTime.Now.DayOfYear+"", "Awarded");
+            PlayerPrefs.SetString(DateTime.Now.ToString("yyyyMMdd"), "Awarded");
         }
     }
 }

@@ -244,6 +244,8 @@ namespace UnityEngine
 
     public static class Debug
     {
+        // As in the Editor: this stand-in runs the scripts as a development build.
+        public static bool isDebugBuild { get { return true; } }
         public static void Log(object message) { Console.WriteLine(message); }
         public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
         public static void LogError(object message) { Console.WriteLine("Error: " + message); }

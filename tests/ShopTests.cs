@@ -58,27 +58,31 @@ public class ShopTests : SceneTest
         Assert.Single(OffersShown());
     }
 
-    [Fact]
-    public void DailyBonusIsGivenOnceADay()
+    [Theory]
+    [InlineData(0, "10")]
+    [InlineData(3, "40")]
+    public void DailyBonusIsGivenOnceADay(int daysGiven, string coins)
     {
+        PlayerPrefs.SetInt("AlreadyGivenDayCount", daysGiven);
         Start();
         Engine.Frame(Engine.Step);
-        Assert.False(Shown("dayLocks0"));
-        Assert.True(Shown("dayLocks1"));
-        Send("dailyBonus", "OnbuttonClick", "day1");
-        Assert.Equal("10", TextOf("currencyText"));
+        Assert.True(Shown("dailerewardmenu") && !Shown("mainMenu"));
+        Assert.False(Shown("dayLocks" + daysGiven));
+        Assert.True(Shown("dayLocks" + (daysGiven + 1) % 4));
+        Send("dailyBonus", "OnbuttonClick", "day" + (daysGiven + 1));
+        Assert.Equal(coins, TextOf("currencyText"));
         Assert.True(Shown("mainMenu") && !Shown("dailerewardmenu"));
         Send("dailyBonus", "OnbuttonClick", "day2");
-        Assert.Equal("10", TextOf("currencyText"));
+        Assert.Equal(coins, TextOf("currencyText"));
     }
 
     [Theory]
     [InlineData(0, "Awarded")]
-    [InlineData(3, "")]
-    public void DailyBonusOpensTheMainMenuWhenClaimedTodayOrAfterThreeDays(int daysGiven, string today)
+    [InlineData(4, "")]
+    public void DailyBonusOpensTheMainMenuWhenClaimedTodayOrAfterFourDays(int daysGiven, string today)
     {
         PlayerPrefs.SetInt("AlreadyGivenDayCount", daysGiven);
-        PlayerPrefs.SetString(DateTime.Now.DayOfYear + "", today);
+        PlayerPrefs.SetString(DateTime.Now.ToString("yyyyMMdd"), today);
         Start();
         Engine.Frame(Engine.Step);
         Assert.True(Shown("mainMenu") && !Shown("dailerewardmenu"));
