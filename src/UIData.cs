@@ -185,10 +185,9 @@ public class UIData :  MonoBehaviour {
     }
     public static bool isNewDay()
     {
-        if (!PlayerPrefs.GetString("AllDay").Contains(((System.DateTime.Now.ToLongDateString()).ToString())))//新的一天
+        if (!PlayerPrefs.GetString("AllDay").Contains(System.DateTime.Now.ToLongDateString()))//新的一天
         {
-            string s = PlayerPrefs.GetString("AllDay");
-            PlayerPrefs.SetString("AllDay", (s + '/' + ((System.DateTime.Now.ToLongDateString()).ToString())));
+            PlayerPrefs.SetString("AllDay", PlayerPrefs.GetString("AllDay") + '/' + System.DateTime.Now.ToLongDateString());
             return true;
         }
         return false;

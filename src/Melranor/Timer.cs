@@ -15,16 +15,15 @@ namespace Melranor
         public static bool LoginEvryDayCounter
         {
             get {
-                Debug.LogError(PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString()));
-                if (!PlayerPrefs.GetString("AllDay").Contains((DateTime.Now.ToLongDateString()).ToString()))
+                Debug.LogError(PlayerPrefs.GetInt(DateTime.Now.ToLongDateString()));
+                if (!PlayerPrefs.GetString("AllDay").Contains(DateTime.Now.ToLongDateString()))
                 {
-                    string vs = PlayerPrefs.GetString("AllDay");
-                    PlayerPrefs.SetString("AllDay", vs + '/'+ (DateTime.Now.ToLongDateString()).ToString());
+                    PlayerPrefs.SetString("AllDay", PlayerPrefs.GetString("AllDay") + '/'+ DateTime.Now.ToLongDateString());
                 }
-                if (PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString() ) < MaxCount)
+                if (PlayerPrefs.GetInt(DateTime.Now.ToLongDateString() ) < MaxCount)
                 {
-                    int current = PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString());
-                    PlayerPrefs.SetInt((DateTime.Now.ToLongDateString()).ToString(), current + 1);
+                    int current = PlayerPrefs.GetInt(DateTime.Now.ToLongDateString());
+                    PlayerPrefs.SetInt(DateTime.Now.ToLongDateString(), current + 1);
                     Debug.LogError("真");
                     return true;
                 }
@@ -36,12 +35,12 @@ namespace Melranor
         {
             get
             {
-                Debug.LogError(PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString()+ "ReLife"));
+                Debug.LogError(PlayerPrefs.GetInt(DateTime.Now.ToLongDateString()+ "ReLife"));
 
-                if (PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString() + "ReLife") < 10)
+                if (PlayerPrefs.GetInt(DateTime.Now.ToLongDateString() + "ReLife") < 10)
                 {
-                    int current = PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString()+"ReLife");
-                    PlayerPrefs.SetInt((DateTime.Now.ToLongDateString()).ToString() + "ReLife", current + 1);
+                    int current = PlayerPrefs.GetInt(DateTime.Now.ToLongDateString()+"ReLife");
+                    PlayerPrefs.SetInt(DateTime.Now.ToLongDateString() + "ReLife", current + 1);
                     Debug.LogError("真");
                     return true;
                 }
@@ -55,7 +54,7 @@ namespace Melranor
         /// <param name="count"></param>
         public static void ResetToday(int count = 0)
         {
-            PlayerPrefs.SetInt((DateTime.Now.ToLongDateString()).ToString(), count);
+            PlayerPrefs.SetInt(DateTime.Now.ToLongDateString(), count);
         }
         public static void ResetAll(int count = 0)
         {
@@ -68,8 +67,8 @@ namespace Melranor
 
         public static int TodayCount
         {
-            get { return PlayerPrefs.GetInt((DateTime.Now.ToLongDateString()).ToString()); }
-            set { PlayerPrefs.SetInt((DateTime.Now.ToLongDateString()).ToString(), value); }
+            get { return PlayerPrefs.GetInt(DateTime.Now.ToLongDateString()); }
+            set { PlayerPrefs.SetInt(DateTime.Now.ToLongDateString(), value); }
         }
     }
 }
