@@ -173,14 +173,14 @@ public class UIData :  MonoBehaviour {
         }
         Debug.Log("开始调用安卓");
     }//隐私条例
-    public void SwitchPay(string b) {
-        AdId = int.Parse(b);
-        Debug.Log("==========+++++++++==call set ad switchUnity" + b);
+    public void SwitchPay(string adSwitch) {
+        AdId = int.Parse(adSwitch);
+        Debug.Log("==========+++++++++==call set ad switchUnity" + adSwitch);
         Converter();
     }
-    public void BlackPay(string a) {
-        HbId = int.Parse(a);
-        Debug.Log("+++++++++++" + a);
+    public void BlackPay(string darkSwitch) {
+        HbId = int.Parse(darkSwitch);
+        Debug.Log("+++++++++++" + darkSwitch);
         Converter();
     }
     public static bool isNewDay()
@@ -249,40 +249,40 @@ public class UIData :  MonoBehaviour {
     #endregion
 
     #region 回调
-    public void CallBack(string i)
+    public void CallBack(string payCode)
     {
-        if (i == "1")
+        if (payCode == "1")
         {
             UIControllerData._Instance.onPlayerConfirmation(1);
         }
-        if (i == "2")
+        if (payCode == "2")
         {
             UIControllerData._Instance.onPlayerConfirmation(2);
         }
-        if (i == "3")
+        if (payCode == "3")
         {
             UIControllerData._Instance.onPlayerConfirmation(3);
         }
     }
 
-    public void CallBackYou(string i)
+    public void CallBackYou(string payCode)
     {
-        if (i == "1")
+        if (payCode == "1")
         {
             UIControllerData._Instance.onPlayerConfirmation(1);
         }
-        if (i == "2")
+        if (payCode == "2")
         {
             UIControllerData._Instance.onPlayerConfirmation(2);
         }
-        if (i == "3")
+        if (payCode == "3")
         {
             UIControllerData._Instance.onPlayerConfirmation(3);
         }
         UIControllerData._Instance.ShowUI(); 
         print("unity ===============You");
     }
-    public void CallBackWu(string i)
+    public void CallBackWu(string payCode)
     {
         UIControllerData._Instance.ShowUI();
         print("unity ===============Wu");
