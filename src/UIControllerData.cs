@@ -13,9 +13,9 @@ public class UIControllerData : MonoBehaviour
     void Awake ()
     {
         _Instance = this;
-        foreach (var vv in UIAry)
+        foreach (var ui in UIAry)
         {
-            vv.SetActive(false);
+            ui.SetActive(false);
         }
 
         Dic.Add(6, 0);
@@ -54,22 +54,22 @@ public class UIControllerData : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Player_Pucharse_status_of_" + 1) != 1 && PlayerPrefs.GetInt("Player_Pucharse_status_of_" + 2) != 1 && PlayerPrefs.GetInt("Player_Pucharse_status_of_" + 3) != 1)
         {
-            foreach (var vv in UIAry)
+            foreach (var ui in UIAry)
             {
-                vv.SetActive(false);
+                ui.SetActive(false);
             }
             Show(0, 3);
         }
         else
         {
-            foreach (var aa in Dic.Values)
+            foreach (var index in Dic.Values)
             {
-                print(aa);
-                foreach (var vv in UIAry)
+                print(index);
+                foreach (var ui in UIAry)
                 {
-                    vv.SetActive(false);
+                    ui.SetActive(false);
                 }
-                UIAry[aa].SetActive(true);
+                UIAry[index].SetActive(true);
             }
         }
         print("jeis");
@@ -82,9 +82,9 @@ public class UIControllerData : MonoBehaviour
 
     public void Fo()
     {
-        foreach (var vv in UIAry)
+        foreach (var ui in UIAry)
         {
-            vv.SetActive(false);
+            ui.SetActive(false);
         }
     }
 
@@ -131,9 +131,9 @@ public class UIControllerData : MonoBehaviour
             PlayerSelection._Instance.priceText.text = "已拥有";
         }
 
-        foreach (var vv in UIAry)
+        foreach (var ui in UIAry)
         {
-            vv.SetActive(false);
+            ui.SetActive(false);
         }
 
 
